@@ -1,0 +1,121 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using System.Data;
+
+namespace acc_pgsql
+{
+	public static class PGSqlGenerator
+	{
+		static string _tblDescription = @"select column_name, data_type, character_maximum_length, column_default, is_nullable from INFORMATION_SCHEMA.COLUMNS where table_name = '{0}' order by ordinal_position;";
+
+
+		public static void GenerateSeedData(string tblName)
+		{
+			var seeddata 	= new StringBuilder();
+			// Single quotes are doubled so the name stays inside the string literal of the catalog
+			// query.
+			var desc 	= string.Format(_tblDescription, tblName.Replace("'", "''"));
+			var sqllist 	= new List<string>();
+
+			sqllist.Add(desc);
+			// Double quotes are doubled so the name stays one quoted identifier.
+			sqllist.Add(string.Format(@"select * from ""{0}""", tblName.Replace(@"""", @"""""")));
+
+			var ds = PGSqlHelper.RunPGSql(sqllist);
+
+			var colset	= new List<PGColumn>();
+
+			foreach(DataRow dr in ds.Tables[0].Rows)
+			{
+				var name = new PGColumn();
+
+				name.name = dr.ItemArray[0].ToString();
+
+				// Only bigint and boolean values are written unquoted; every other type, including
+				// unlisted ones, is wrapped in single quotes.
+				switch(dr.ItemArray[1].ToString())
+				{
+					case "bigint" :
+						name.singlequotesneeded = false;
+						break;
+					case "timestamp with time zone":
+						name.singlequotesneeded = true;
+						break;
+					case "text":
+						name.singlequotesneeded = true;
+						break;
+					case "boolean":
+						name.singlequotesneeded = false;
+						break;
+					default : 
+						name.singlequotesneeded = true;
+						break;
+				}
+
+				colset.Add(name);
+			}
+
+			// The table name is not escaped here, unlike in the two queries above.
+			var sqlinit		= string.Format(@"Insert Into ""{0}""(", tblName);
+			var insertclause 	= "values(";
+
+			for (int x = 0; x < colset.Count; x++)
+			{
+				if(x == 0)
+				{
+					sqlinit += @"""" + colset[x].name + @"""";
+
+					if(colset[x].singlequotesneeded)
+						insertclause += string.Format(@"'{0}'","|"+x+@"|");
+					else
+						insertclause += string.Format(@"{0}","|"+x+@"|");
+
+					continue;
+				}
+
+				sqlinit += @", """ + colset[x].name + @"""";
+
+				if(colset[x].singlequotesneeded)
+					insertclause += string.Format(@", '{0}'", "|"+x+@"|");
+				else
+					insertclause += string.Format(@", {0}", "|"+x+@"|");
+
+			}
+			sqlinit		+= ")";
+			insertclause 	+= ");";
+
+			var sql = string.Format(@"{0} {1}", sqlinit, insertclause);
+
+			foreach(DataRow dr in ds.Tables[1].Rows)
+			{
+				var rowsql = sql;
+
+				// Replacing |1| also matches inside |10| and beyond, and a row value containing a
+				// later placeholder text would be replaced again.
+				for(int x = 0; x < ds.Tables[1].Columns.Count; x++)
+				{
+					var repstring = string.Format("|{0}|", x);
+					
+					// Null values become an empty string, so a quoted slot yields '' and an
+					// unquoted one yields nothing.
+					rowsql = rowsql.Replace(repstring, dr.ItemArray[x].ToString());
+				}
+
+				seeddata.AppendLine(rowsql);
+			}
+
+			Console.WriteLine(seeddata.ToString());
+		}
+		
+
+		#region STRUCTS
+		public struct PGColumn
+		{
+			public string name {get;set;}
+			public bool singlequotesneeded {get;set;}
+		}
+		#endregion
+	}
+}
