@@ -10,6 +10,7 @@ using Newtonsoft.Json;
 using System.IO;
 using Renci.SshNet;
 using Renci.SshNet.Common;
+using dbtype = acc_pgsql.DBTYPE;
 namespace migrate_data
 {
     public partial class Form1 : Form

@@ -1,0 +1,6 @@
+namespace acc_pgsql
+{
+	public class PGSqlQueries
+	{
+	}
+}
