@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Configuration;
 using Npgsql;
 using Renci.SshNet;
 
@@ -8,7 +9,7 @@ namespace acc_pgsql
 {
 	public static class PGSqlHelper
 	{
-		private static string _ipaddress = "192.168.0.108";
+		private static string _ipaddress = ConfigurationManager.AppSettings["SshHost"];
 		private static string _username = "dbuser";
 		private static string _pwd = "YOUR_PASSWORD";
 		private static string _localip = "127.0.0.1";

@@ -3,6 +3,7 @@ using System;
 using Renci.SshNet;
 using Npgsql;
 using System.Data;
+using System.Configuration;
 using System.Collections.Generic;
 
 namespace migrate_data
@@ -13,7 +14,7 @@ namespace migrate_data
         {
             // The SSH client is disposed when this block ends, which also tears down the forwarded
             // port, so the tunnel only lives for the duration of this call.
-            using (var client = new SshClient("192.168.0.108", "dbadmin", "<ssh-password>"))
+            using (var client = new SshClient(ConfigurationManager.AppSettings["SshHost"], "dbadmin", "<ssh-password>"))
             {
                 int count = 0;
                 client.Connect();
