@@ -1,0 +1,52 @@
+#!/usr/bin/env bash
+# Prepares the hosts both programs and the tests talk to, on this machine (run as root; safe to run
+# twice): installs Debian's packages, starts Xvfb on :99, PostgreSQL with the roles and database the
+# code names, sshd with its users, and the SQL Server stand-in (tds_server.py) on 127.0.0.1:1433
+# over stubs/staging.sqlite, made from 003_migratedata/staging.sql when it is new.
+set -e
+here=$(cd "$(dirname "$0")" && pwd)
+
+packages="mono-complete xvfb postgresql openssh-server sqlite3"
+if ! dpkg -s $packages >/dev/null 2>&1; then
+    apt-get update -q
+    DEBIAN_FRONTEND=noninteractive apt-get install -y -q $packages
+fi
+
+pgrep -x Xvfb >/dev/null || { Xvfb :99 -screen 0 1920x1080x24 >/dev/null 2>&1 & }
+
+# The SQL Server names the code connects to point at this machine.
+grep -q 'app-server.example' /etc/hosts || echo '127.0.0.1 app-server.example db-server.example' >> /etc/hosts
+
+# PostgreSQL: roles dbuser and dbadmin, database accessdb_v2 that both may use.
+version=$(ls /etc/postgresql | sort -n | tail -n 1)
+pg_ctlcluster "$version" main status >/dev/null 2>&1 || pg_ctlcluster "$version" main start
+su postgres -c "psql -q -v ON_ERROR_STOP=1" <<'SQL'
+select 'create role dbuser login' where not exists (select from pg_roles where rolname = 'dbuser') \gexec
+select 'create role dbadmin login' where not exists (select from pg_roles where rolname = 'dbadmin') \gexec
+alter role dbuser password 'YOUR_PASSWORD';
+alter role dbadmin password '<db-password>';
+select 'create database accessdb_v2 owner dbadmin' where not exists (select from pg_database where datname = 'accessdb_v2') \gexec
+\c accessdb_v2
+grant all on database accessdb_v2 to dbuser;
+grant all on schema public to dbuser, dbadmin;
+SQL
+
+# sshd: the two SSH users, password login and TCP forwarding.
+for user in dbuser dbadmin; do
+    id -u "$user" >/dev/null 2>&1 || useradd -m "$user"
+done
+printf '%s\n' 'dbuser:YOUR_PASSWORD' 'dbadmin:<ssh-password>' | chpasswd
+printf 'PasswordAuthentication yes\nAllowTcpForwarding yes\n' > /etc/ssh/sshd_config.d/accpgsql.conf
+ssh-keygen -A >/dev/null
+mkdir -p /run/sshd
+pgrep -x sshd >/dev/null || /usr/sbin/sshd
+
+# The SQL Server stand-in over its SQLite file.
+[ -f "$here/staging.sqlite" ] || sqlite3 "$here/staging.sqlite" < "$here/../003_migratedata/staging.sql"
+if ! (exec 3<>/dev/tcp/127.0.0.1/1433) 2>/dev/null; then
+    setsid python3 "$here/tds_server.py" "$here/staging.sqlite" >/dev/null 2>&1 < /dev/null &
+    for i in $(seq 50); do
+        (exec 3<>/dev/tcp/127.0.0.1/1433) 2>/dev/null && break
+        sleep 0.1
+    done
+fi
