@@ -42,7 +42,7 @@ def rows(cursor):
     """COLMETADATA and one ROW a row; every column is nvarchar(max)."""
     out = bytearray(struct.pack('<BH', 0x81, len(cursor.description)))
     for col in cursor.description:
-        out += struct.pack('<IHBH', 0, 0x01, 0xE7, 0xFFFF) + COLLATION + b_varchar(col[0])
+        out += struct.pack('<IHBH', 0, 0x01, 0xE7, 0xFFFF) + COLLATION + b_varchar(col[0][:128])
     count = 0
     for row in cursor:
         out.append(0xD1)

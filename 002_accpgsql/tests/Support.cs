@@ -1,5 +1,9 @@
 using System;
+using System.Data;
+using System.Data.Common;
+using System.Data.SqlClient;
 using System.IO;
+using Mono.Data.Sqlite;
 using Npgsql;
 using Xunit;
 
@@ -43,12 +47,42 @@ namespace acc_pgsql
             using (var conn = new NpgsqlConnection("Server=127.0.0.1;Database=accessdb_v2;User Id=dbadmin;Password=<db-password>;"))
             {
                 conn.Open();
-                var cmd = new NpgsqlCommand(sql, conn);
-                for (int i = 0; i < values.Length; i++)
-                    cmd.Parameters.AddWithValue("p" + i, values[i] ?? DBNull.Value);
-                var result = cmd.ExecuteScalar();
+                var result = Bind(new NpgsqlCommand(sql, conn), values).ExecuteScalar();
                 return result == DBNull.Value ? null : result;
             }
+        }
+
+        /// <summary>Runs one statement on the Access stand-in file of the working folder.</summary>
+        public static void Access(string sql, params object[] values)
+        {
+            using (var conn = new SqliteConnection(@"Data Source=C:\drarovel\RPM-97.mdb"))
+            {
+                conn.Open();
+                Bind(new SqliteCommand(sql, conn), values).ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>Runs one statement on the SQL Server staging stand-in; returns what it selects.</summary>
+        public static DataTable Staging(string sql, params object[] values)
+        {
+            var table = new DataTable();
+            using (var conn = new SqlConnection("Data Source=app-server.example;Initial Catalog=access;User ID=test;Password=test;"))
+            {
+                new SqlDataAdapter(Bind(new SqlCommand(sql, conn), values)).Fill(table);
+            }
+            return table;
+        }
+
+        static T Bind<T>(T cmd, object[] values) where T : DbCommand
+        {
+            for (int i = 0; i < values.Length; i++)
+            {
+                var parameter = cmd.CreateParameter();
+                parameter.ParameterName = "@p" + i;
+                parameter.Value = values[i] ?? DBNull.Value;
+                cmd.Parameters.Add(parameter);
+            }
+            return cmd;
         }
     }
 }
