@@ -13,6 +13,10 @@ if ! dpkg -s $packages >/dev/null 2>&1; then
 fi
 
 pgrep -x Xvfb >/dev/null || { Xvfb :99 -screen 0 1920x1080x24 >/dev/null 2>&1 & }
+for i in $(seq 50); do
+    [ -S /tmp/.X11-unix/X99 ] && break
+    sleep 0.1
+done
 
 # The SQL Server names the code connects to point at this machine.
 grep -q 'app-server.example' /etc/hosts || echo '127.0.0.1 app-server.example db-server.example' >> /etc/hosts
