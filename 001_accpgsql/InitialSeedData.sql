@@ -1,2 +1,2 @@
-Insert Into "Status"("id", "name", "active") values(1, 'Active', true);
-Insert Into "Status"("id", "name", "active") values(2, 'Inactive', false);
+Insert Into "Status"("id", "name", "active") values(1, 'Active', True);
+Insert Into "Status"("id", "name", "active") values(2, 'Inactive', False);
