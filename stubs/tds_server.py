@@ -106,29 +106,10 @@ def rpc_params(data, pos):
         kind = data[pos]
         pos += 1
         if kind == 0xE7:
-            max_len = struct.unpack_from('<H', data, pos)[0]
-            pos += 7
-            if max_len == 0xFFFF:
-                total = struct.unpack_from('<Q', data, pos)[0]
-                pos += 8
-                value = None if total == 0xFFFFFFFFFFFFFFFF else b''
-                while value is not None:
-                    chunk = struct.unpack_from('<I', data, pos)[0]
-                    value += data[pos + 4:pos + 4 + chunk]
-                    pos += 4 + chunk
-                    if chunk == 0:
-                        break
-            else:
-                size = struct.unpack_from('<H', data, pos)[0]
-                value = None if size == 0xFFFF else data[pos + 2:pos + 2 + size]
-                pos += 2 + (0 if size == 0xFFFF else size)
-            value = None if value is None else value.decode('utf-16-le')
-        elif kind == 0x63:
-            pos += 4 + 5
-            size = struct.unpack_from('<i', data, pos)[0]
-            value = None if size < 0 else data[pos + 4:pos + 4 + size].decode('utf-16-le')
-            pos += 4 + max(size, 0)
-        elif kind in (0x26, 0x68, 0x6D, 0x6F):
+            size = struct.unpack_from('<H', data, pos + 7)[0]
+            value = None if size == 0xFFFF else data[pos + 9:pos + 9 + size].decode('utf-16-le')
+            pos += 9 + (0 if size == 0xFFFF else size)
+        elif kind in (0x26, 0x6F):
             size = data[pos + 1]
             raw = data[pos + 2:pos + 2 + size]
             pos += 2 + size
@@ -136,10 +117,6 @@ def rpc_params(data, pos):
                 value = None
             elif kind == 0x26:
                 value = int.from_bytes(raw, 'little', signed=True)
-            elif kind == 0x68:
-                value = raw[0]
-            elif kind == 0x6D:
-                value = struct.unpack('<d' if size == 8 else '<f', raw)[0]
             else:
                 days, ticks = struct.unpack('<iI', raw)
                 value = str(datetime.datetime(1900, 1, 1) + datetime.timedelta(days=days, milliseconds=ticks * 10 / 3))
@@ -196,8 +173,6 @@ class Client(socketserver.BaseRequestHandler):
                     except (ValueError, IndexError) as e:
                         reply = error(str(e)) + done(0x02)
                     self.send(reply)
-                elif kind == 0x06:
-                    self.send(done(0x20))
         except (EOFError, ConnectionError):
             pass
         finally:
