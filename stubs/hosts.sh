@@ -12,9 +12,12 @@ if ! dpkg -s $packages >/dev/null 2>&1; then
     DEBIAN_FRONTEND=noninteractive apt-get install -y -q $packages
 fi
 
-pgrep -x Xvfb >/dev/null || { Xvfb :99 -screen 0 1920x1080x24 >/dev/null 2>&1 & }
-for i in $(seq 50); do
-    [ -S /tmp/.X11-unix/X99 ] && break
+if ! pgrep -x Xvfb >/dev/null; then
+    rm -f /tmp/.X99-lock /tmp/.X11-unix/X99
+    Xvfb :99 -screen 0 1920x1080x24 >/dev/null 2>&1 &
+fi
+for i in $(seq 100); do
+    python3 -c "import socket; socket.socket(socket.AF_UNIX).connect('/tmp/.X11-unix/X99')" 2>/dev/null && break
     sleep 0.1
 done
 
