@@ -12,14 +12,26 @@ if ! dpkg -s $packages >/dev/null 2>&1; then
     DEBIAN_FRONTEND=noninteractive apt-get install -y -q $packages
 fi
 
-if ! pgrep -x Xvfb >/dev/null; then
+# A server counts as running when it answers (an ended one can linger as a process): a TCP port
+# on this machine, or a Unix socket's path.
+answers() {
+    case "$1" in
+        /*) python3 -c "import socket, sys; socket.socket(socket.AF_UNIX).connect(sys.argv[1])" "$1" ;;
+        *) (exec 3<>"/dev/tcp/127.0.0.1/$1") ;;
+    esac 2>/dev/null
+}
+wait_for() {
+    for i in $(seq 100); do
+        answers "$1" && return
+        sleep 0.1
+    done
+}
+
+if ! answers /tmp/.X11-unix/X99; then
     rm -f /tmp/.X99-lock /tmp/.X11-unix/X99
     Xvfb :99 -screen 0 1920x1080x24 >/dev/null 2>&1 &
+    wait_for /tmp/.X11-unix/X99
 fi
-for i in $(seq 100); do
-    python3 -c "import socket; socket.socket(socket.AF_UNIX).connect('/tmp/.X11-unix/X99')" 2>/dev/null && break
-    sleep 0.1
-done
 
 # The SQL Server names the code connects to point at this machine.
 grep -q 'app-server.example' /etc/hosts || echo '127.0.0.1 app-server.example db-server.example' >> /etc/hosts
@@ -46,14 +58,11 @@ printf '%s\n' 'dbuser:YOUR_PASSWORD' 'dbadmin:<ssh-password>' | chpasswd
 printf 'PasswordAuthentication yes\nAllowTcpForwarding yes\n' > /etc/ssh/sshd_config.d/accpgsql.conf
 ssh-keygen -A >/dev/null
 mkdir -p /run/sshd
-pgrep -x sshd >/dev/null || /usr/sbin/sshd
+answers 22 || /usr/sbin/sshd
 
 # The SQL Server stand-in over its SQLite file.
 [ -f "$here/staging.sqlite" ] || sqlite3 "$here/staging.sqlite" < "$here/../003_migratedata/staging.sql"
-if ! (exec 3<>/dev/tcp/127.0.0.1/1433) 2>/dev/null; then
+if ! answers 1433; then
     setsid python3 "$here/tds_server.py" "$here/staging.sqlite" >/dev/null 2>&1 < /dev/null &
-    for i in $(seq 50); do
-        (exec 3<>/dev/tcp/127.0.0.1/1433) 2>/dev/null && break
-        sleep 0.1
-    done
+    wait_for 1433
 fi
