@@ -1,8 +1,9 @@
 #!/usr/bin/env bash
 # Prepares the hosts both programs and the tests talk to, on this machine (run as root; safe to run
 # twice): installs Debian's packages, starts Xvfb on :99, PostgreSQL with the roles and database the
-# code names, sshd with its users, and the SQL Server stand-in (tds_server.py) on 127.0.0.1:1433
-# over stubs/staging.sqlite, made from 003_migratedata/staging.sql when it is new.
+# code names, sshd with its users and its host keys in ~/.ssh/known_hosts, and the SQL Server
+# stand-in (tds_server.py) on 127.0.0.1:1433 over stubs/staging.sqlite, made from
+# 003_migratedata/staging.sql when it is new.
 set -e
 here=$(cd "$(dirname "$0")" && pwd)
 
@@ -57,6 +58,12 @@ done
 printf '%s\n' 'dbuser:YOUR_PASSWORD' 'dbadmin:<ssh-password>' | chpasswd
 printf 'PasswordAuthentication yes\nAllowTcpForwarding yes\n' > /etc/ssh/sshd_config.d/accpgsql.conf
 ssh-keygen -A >/dev/null
+# The programs trust sshd only by a host key that ~/.ssh/known_hosts lists for 127.0.0.1.
+mkdir -p ~/.ssh
+for key in /etc/ssh/ssh_host_*_key.pub; do
+    line="127.0.0.1 $(cut -d' ' -f1,2 "$key")"
+    grep -qxF "$line" ~/.ssh/known_hosts 2>/dev/null || echo "$line" >> ~/.ssh/known_hosts
+done
 mkdir -p /run/sshd
 answers 22 || /usr/sbin/sshd
 

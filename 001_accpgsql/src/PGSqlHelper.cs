@@ -2,8 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Configuration;
+using System.IO;
+using System.Linq;
 using Npgsql;
 using Renci.SshNet;
+using Renci.SshNet.Common;
 
 namespace acc_pgsql
 {
@@ -23,6 +26,7 @@ namespace acc_pgsql
 			using (var client = new SshClient(_ipaddress, _username, _pwd))
 			{
 				var ds = new DataSet();
+				client.HostKeyReceived += CheckHostKey;
 				client.Connect();
 
 				// The tunnel listens on the loopback address and forwards to port 5432 on the SSH
@@ -82,6 +86,21 @@ namespace acc_pgsql
 				}
 
 			}
+		}
+
+		/// <summary>
+		/// Trusts the SSH server only when the user's .ssh/known_hosts, as OpenSSH keeps it, lists
+		/// the host key it presents for the host connected to.
+		/// </summary>
+		public static void CheckHostKey(object sender, HostKeyEventArgs e)
+		{
+			var host = ((BaseClient)sender).ConnectionInfo.Host;
+			var knownHosts = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".ssh", "known_hosts");
+			var key = Convert.ToBase64String(e.HostKey);
+
+			e.CanTrust = File.Exists(knownHosts) && File.ReadLines(knownHosts)
+				.Select(line => line.Split(' '))
+				.Any(fields => fields.Length > 2 && fields[0].Split(',').Contains(host) && fields[2] == key);
 		}
 		
 	}

@@ -5,6 +5,7 @@ using System.IO;
 using System.Threading;
 using migrate_data;
 using Npgsql;
+using Renci.SshNet.Common;
 using Xunit;
 
 namespace acc_pgsql
@@ -51,6 +52,22 @@ namespace acc_pgsql
             Assert.Throws<PostgresException>(() => PGSqlHelper_Accessor.RunPGSql(new List<string> { "select 1", "select * from no_such_table" }));
 
             Assert.Contains("no_such_table", File.ReadAllText(Path.Combine(dir, "logs", "error.log")));
+        }
+
+        [Fact]
+        public void RunPGSqlRefusesAnSshHostWhoseKeyIsNotInKnownHosts()
+        {
+            // known_hosts lists this machine's sshd under 127.0.0.1 only, not under localhost.
+            var host = PGSqlHelper_Accessor._ipaddress;
+            PGSqlHelper_Accessor._ipaddress = "localhost";
+            try
+            {
+                Assert.Throws<SshConnectionException>(() => PGSqlHelper_Accessor.RunPGSql(new List<string> { "select 1" }));
+            }
+            finally
+            {
+                PGSqlHelper_Accessor._ipaddress = host;
+            }
         }
 
         [Fact]

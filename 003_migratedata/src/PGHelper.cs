@@ -17,6 +17,7 @@ namespace migrate_data
             using (var client = new SshClient(ConfigurationManager.AppSettings["SshHost"], "dbadmin", "<ssh-password>"))
             {
                 int count = 0;
+                client.HostKeyReceived += acc_pgsql.PGSqlHelper.CheckHostKey;
                 client.Connect();
 
                 var ipPort = new ForwardedPortLocal("127.0.0.1", "127.0.0.1", 5432);
