@@ -57,8 +57,8 @@ namespace acc_pgsql
 				colset.Add(name);
 			}
 
-			// The table name is not escaped here, unlike in the two queries above.
-			var sqlinit		= string.Format(@"Insert Into ""{0}""(", tblName);
+			// Double quotes are doubled here too, as in the select above.
+			var sqlinit		= string.Format(@"Insert Into ""{0}""(", tblName.Replace(@"""", @""""""));
 			var insertclause 	= "values(";
 
 			for (int x = 0; x < colset.Count; x++)
@@ -98,9 +98,12 @@ namespace acc_pgsql
 				{
 					var repstring = string.Format("|{0}|", x);
 					
-					// Null values become an empty string, so a quoted slot yields '' and an
-					// unquoted one yields nothing.
-					rowsql = rowsql.Replace(repstring, dr.ItemArray[x].ToString());
+					// A null value becomes the bare word NULL, in a quoted slot too; single quotes
+					// in a value are doubled so it stays one string literal.
+					if(dr.IsNull(x))
+						rowsql = rowsql.Replace("'" + repstring + "'", "NULL").Replace(repstring, "NULL");
+					else
+						rowsql = rowsql.Replace(repstring, dr.ItemArray[x].ToString().Replace("'", "''"));
 				}
 
 				seeddata.AppendLine(rowsql);
