@@ -103,7 +103,7 @@ namespace acc_pgsql
             Support.Staging("delete from tempdspec");
             Support.Staging("insert into tempdspec(id) values(@p0)", 10253);
             Support.Staging("insert into z_bom values(@p0, @p1, @p2, @p3, @p4)", "A-1", "B-1", 10, 2, 10253);
-            Support.Staging("insert into z_bom values(@p0, @p1, @p2, @p3, @p4)", null, "B-2", null, 3, 10253);
+            Support.Staging("insert into z_bom values(@p0, @p1, @p2, @p3, @p4)", null, "B'2", null, 3, 10253);
             Support.Staging("insert into z_bom values(@p0, @p1, @p2, @p3, @p4)", "C", "D", 1, 1, 777);
 
             Press("button3_Click");
@@ -111,7 +111,7 @@ namespace acc_pgsql
             var columns = "Insert Into \"Bom\"(\"old\", \"new\", \"partNumberId\", \"viewLocationId\", \"designSpecId\", \"createDate\", \"createUserId\", \"updateDate\", \"updateUserId\")";
             Assert.Equal(new[] {
                 columns + "values('A-1', 'B-1', 10, 2, 10253, now(), -1, now(), -1);",
-                columns + "values(null, 'B-2', null, 3, 10253, now(), -1, now(), -1);",
+                columns + "values(null, 'B''2', null, 3, 10253, now(), -1, now(), -1);",
             }, File.ReadAllLines(@"\\192.168.0.220\jdoe\drarovel\boms\insertboms1.sql").OrderBy(l => l, StringComparer.Ordinal));
         }
 
@@ -130,10 +130,10 @@ namespace acc_pgsql
 
             var output = Support.Output(() => Press("button4_Click"));
 
-            Assert.Equal("Update \"PartNumber\" set \"cust\" = 'ONeil', \"custpn\" = null, \"pvend\" = 'V1', " + string.Join(", ", pg.Skip(4).Select(c => "\"" + c + "\" = null")) + " where \"partNumber1\" = 'P-1';",
+            Assert.Equal("Update \"PartNumber\" set \"cust\" = 'O''Neil', \"custpn\" = null, \"pvend\" = 'V1', " + string.Join(", ", pg.Skip(4).Select(c => "\"" + c + "\" = null")) + " where \"partNumber1\" = 'P-1';",
                 File.ReadAllLines(@"\\nas.example\jdoe\Access_to_Postgres_sql_files\UpdatePartNumbers.sql").Single());
             Assert.Contains("Row 1 Updatede - Command Result: 1", output);
-            Assert.Equal("ONeil|V1|x", Support.Pg("select concat_ws('|', \"cust\", \"custpn\", \"pvend\", \"otherpt\") from \"PartNumber\""));
+            Assert.Equal("O'Neil|V1|x", Support.Pg("select concat_ws('|', \"cust\", \"custpn\", \"pvend\", \"otherpt\") from \"PartNumber\""));
         }
     }
 }

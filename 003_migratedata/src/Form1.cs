@@ -391,15 +391,15 @@ namespace migrate_data
         {
             // SQL Server builds one complete Postgres insert statement per row as text. A doubled
             // quote inside a T-SQL literal is a single quote, so text columns come out wrapped in
-            // quotes. A null source value becomes the bare word null, create and update dates
-            // become now(), and user ids become -1. The inner join keeps only BOM rows whose
-            // drarovelId is present in tempdspec.
+            // quotes, with the quotes inside them doubled by replace. A null source value becomes
+            // the bare word null, create and update dates become now(), and user ids become -1.
+            // The inner join keeps only BOM rows whose drarovelId is present in tempdspec.
             string csvqry = "select 'Insert Into \"Bom\"(\"old\", \"new\", \"partNumberId\", \"viewLocationId\", \"designSpecId\", \"createDate\", \"createUserId\", \"updateDate\", \"updateUserId\")'" + 
                                 "\t+ 'values('" + 
 
-"\t+ case when b.[old] IS null then 'null' else '''' + b.[old] + '''' end + ', '" +
+"\t+ case when b.[old] IS null then 'null' else '''' + replace(b.[old], '''', '''''') + '''' end + ', '" +
 
-"\t+ case when b.[new] IS null then 'null' else '''' + b.[new] + '''' end + ', '" +
+"\t+ case when b.[new] IS null then 'null' else '''' + replace(b.[new], '''', '''''') + '''' end + ', '" +
 
 "\t+ case when b.[partId] IS null then 'null' else cast(b.[partId] as varchar(50)) end" +
 "\t+ ', '" +
@@ -459,25 +459,25 @@ namespace migrate_data
                 DataRow dr = data.Rows[i];
                 // Item 0, the part number, fills {17}, and items 1 to 17 fill {0} to {16} in
                 // order. The column order in pn and the template must therefore stay in step. A
-                // value that is blank after trimming becomes null. Single quotes are stripped from
-                // values rather than doubled, so O'Neil is written as ONeil.
-                string sn = string.Format(sql, dr.ItemArray[1].ToString().Trim().Length == 0 ? "null" : "'" + dr.ItemArray[1].ToString().Trim().Replace("'","") + "'", 
-                    dr.ItemArray[2].ToString().Trim().Length == 0 ? "null" : "'" + dr.ItemArray[2].ToString().Trim().Replace("'", "") + "'",
-                    dr.ItemArray[3].ToString().Trim().Length == 0 ? "null" : "'" + dr.ItemArray[3].ToString().Trim().Replace("'", "") + "'",
-                    dr.ItemArray[4].ToString().Trim().Length == 0 ? "null" : "'" + dr.ItemArray[4].ToString().Trim().Replace("'", "") + "'",
-                    dr.ItemArray[5].ToString().Trim().Length == 0 ? "null" : "'" + dr.ItemArray[5].ToString().Trim().Replace("'", "") + "'",
-                    dr.ItemArray[6].ToString().Trim().Length == 0 ? "null" : "'" + dr.ItemArray[6].ToString().Trim().Replace("'", "") + "'",
-                    dr.ItemArray[7].ToString().Trim().Length == 0 ? "null" : "'" + dr.ItemArray[7].ToString().Trim().Replace("'", "") + "'",
-                    dr.ItemArray[8].ToString().Trim().Length == 0 ? "null" : "'" + dr.ItemArray[8].ToString().Trim().Replace("'", "") + "'",
-                    dr.ItemArray[9].ToString().Trim().Length == 0 ? "null" : "'" + dr.ItemArray[9].ToString().Trim().Replace("'", "") + "'",
-                    dr.ItemArray[10].ToString().Trim().Length == 0 ? "null" : "'" + dr.ItemArray[10].ToString().Trim().Replace("'", "") + "'",
-                    dr.ItemArray[11].ToString().Trim().Length == 0 ? "null" : "'" + dr.ItemArray[11].ToString().Trim().Replace("'", "") + "'",
-                    dr.ItemArray[12].ToString().Trim().Length == 0 ? "null" : "'" + dr.ItemArray[12].ToString().Trim().Replace("'", "") + "'",
-                    dr.ItemArray[13].ToString().Trim().Length == 0 ? "null" : "'" + dr.ItemArray[13].ToString().Trim().Replace("'", "") + "'",
-                    dr.ItemArray[14].ToString().Trim().Length == 0 ? "null" : "'" + dr.ItemArray[14].ToString().Trim().Replace("'", "") + "'",
-                    dr.ItemArray[15].ToString().Trim().Length == 0 ? "null" : "'" + dr.ItemArray[15].ToString().Trim().Replace("'", "") + "'",
-                    dr.ItemArray[16].ToString().Trim().Length == 0 ? "null" : "'" + dr.ItemArray[16].ToString().Trim().Replace("'", "") + "'",
-                    dr.ItemArray[17].ToString().Trim().Length == 0 ? "null" : "'" + dr.ItemArray[17].ToString().Trim().Replace("'", "") + "'",
+                // value that is blank after trimming becomes null. Single quotes in values are
+                // doubled, so O'Neil stays one string literal.
+                string sn = string.Format(sql, dr.ItemArray[1].ToString().Trim().Length == 0 ? "null" : "'" + dr.ItemArray[1].ToString().Trim().Replace("'", "''") + "'", 
+                    dr.ItemArray[2].ToString().Trim().Length == 0 ? "null" : "'" + dr.ItemArray[2].ToString().Trim().Replace("'", "''") + "'",
+                    dr.ItemArray[3].ToString().Trim().Length == 0 ? "null" : "'" + dr.ItemArray[3].ToString().Trim().Replace("'", "''") + "'",
+                    dr.ItemArray[4].ToString().Trim().Length == 0 ? "null" : "'" + dr.ItemArray[4].ToString().Trim().Replace("'", "''") + "'",
+                    dr.ItemArray[5].ToString().Trim().Length == 0 ? "null" : "'" + dr.ItemArray[5].ToString().Trim().Replace("'", "''") + "'",
+                    dr.ItemArray[6].ToString().Trim().Length == 0 ? "null" : "'" + dr.ItemArray[6].ToString().Trim().Replace("'", "''") + "'",
+                    dr.ItemArray[7].ToString().Trim().Length == 0 ? "null" : "'" + dr.ItemArray[7].ToString().Trim().Replace("'", "''") + "'",
+                    dr.ItemArray[8].ToString().Trim().Length == 0 ? "null" : "'" + dr.ItemArray[8].ToString().Trim().Replace("'", "''") + "'",
+                    dr.ItemArray[9].ToString().Trim().Length == 0 ? "null" : "'" + dr.ItemArray[9].ToString().Trim().Replace("'", "''") + "'",
+                    dr.ItemArray[10].ToString().Trim().Length == 0 ? "null" : "'" + dr.ItemArray[10].ToString().Trim().Replace("'", "''") + "'",
+                    dr.ItemArray[11].ToString().Trim().Length == 0 ? "null" : "'" + dr.ItemArray[11].ToString().Trim().Replace("'", "''") + "'",
+                    dr.ItemArray[12].ToString().Trim().Length == 0 ? "null" : "'" + dr.ItemArray[12].ToString().Trim().Replace("'", "''") + "'",
+                    dr.ItemArray[13].ToString().Trim().Length == 0 ? "null" : "'" + dr.ItemArray[13].ToString().Trim().Replace("'", "''") + "'",
+                    dr.ItemArray[14].ToString().Trim().Length == 0 ? "null" : "'" + dr.ItemArray[14].ToString().Trim().Replace("'", "''") + "'",
+                    dr.ItemArray[15].ToString().Trim().Length == 0 ? "null" : "'" + dr.ItemArray[15].ToString().Trim().Replace("'", "''") + "'",
+                    dr.ItemArray[16].ToString().Trim().Length == 0 ? "null" : "'" + dr.ItemArray[16].ToString().Trim().Replace("'", "''") + "'",
+                    dr.ItemArray[17].ToString().Trim().Length == 0 ? "null" : "'" + dr.ItemArray[17].ToString().Trim().Replace("'", "''") + "'",
                     dr.ItemArray[0].ToString().Trim().Length == 0 ? "null" : dr.ItemArray[0].ToString().Trim()
                     );
                 qries.Add(sn);
