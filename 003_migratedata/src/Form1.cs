@@ -244,7 +244,7 @@ namespace migrate_data
                     failures.Add(new MyObj(date, Convert.ToInt32(dr.ItemArray[1]), err.Message));
                 }
             }
-            Console.Write(failures.ToString());
+            Console.Write(JsonConvert.SerializeObject(failures));
         }    
 
         private void button1_Click(object sender, EventArgs e)
