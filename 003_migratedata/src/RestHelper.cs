@@ -19,12 +19,10 @@ namespace migrate_data
 
             string jsonString = JsonConvert.SerializeObject(obj);
 
-            // Length counts characters, which matches the ASCII byte count only because the writer
-            // below encodes as ASCII; any non-ASCII character becomes a single "?" byte, keeping
-            // the counts equal.
-            request.ContentLength = jsonString.Length;
+            // Length counts the UTF-8 bytes that the writer below sends (without a byte order mark).
+            request.ContentLength = System.Text.Encoding.UTF8.GetByteCount(jsonString);
 
-            var streamWriter = new StreamWriter(request.GetRequestStream(), System.Text.Encoding.ASCII);
+            var streamWriter = new StreamWriter(request.GetRequestStream(), new System.Text.UTF8Encoding(false));
             streamWriter.Write(jsonString);
             // Closing the writer flushes and ends the request body before the response is read.
             streamWriter.Close();
