@@ -99,9 +99,13 @@ namespace acc_pgsql
 					var repstring = string.Format("|{0}|", x);
 					
 					// A null value becomes the bare word NULL, in a quoted slot too; single quotes
-					// in a value are doubled so it stays one string literal.
+					// in a value are doubled so it stays one string literal. Dates and times keep
+					// their fraction; timestamp with time zone values are read in UTC, so say so.
 					if(dr.IsNull(x))
 						rowsql = rowsql.Replace("'" + repstring + "'", "NULL").Replace(repstring, "NULL");
+					else if(dr.ItemArray[x] is DateTime)
+						rowsql = rowsql.Replace(repstring, ((DateTime)dr.ItemArray[x]).ToString("yyyy-MM-dd HH:mm:ss.FFFFFFF", System.Globalization.CultureInfo.InvariantCulture)
+							+ (ds.Tables[0].Rows[x].ItemArray[1].ToString() == "timestamp with time zone" ? "+00" : ""));
 					else
 						rowsql = rowsql.Replace(repstring, dr.ItemArray[x].ToString().Replace("'", "''"));
 				}

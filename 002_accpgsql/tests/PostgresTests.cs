@@ -21,14 +21,14 @@ namespace acc_pgsql
             Support.Pg("drop table if exists seed_test");
             Support.Pg("create table seed_test(id bigint, name text, active boolean, created timestamp with time zone)");
             Support.Pg("grant select on seed_test to dbuser");
-            Support.Pg("insert into seed_test values(@p0, @p1, @p2, @p3)", 1L, "O'Neil", true, new DateTime(2020, 1, 2, 3, 4, 5, DateTimeKind.Utc));
+            Support.Pg("insert into seed_test values(@p0, @p1, @p2, @p3)", 1L, "O'Neil", true, new DateTime(2020, 1, 2, 3, 4, 5, 123, DateTimeKind.Utc));
             Support.Pg("insert into seed_test values(@p0, @p1, @p2, @p3)", 2L, null, null, new DateTime(2021, 6, 7, 8, 9, 10, DateTimeKind.Utc));
 
             var output = Support.Output(() => PGSqlGenerator_Accessor.GenerateSeedData("seed_test"));
 
             Assert.Equal(new[] {
-                "Insert Into \"seed_test\"(\"id\", \"name\", \"active\", \"created\") values(1, 'O''Neil', True, '01/02/2020 03:04:05');",
-                "Insert Into \"seed_test\"(\"id\", \"name\", \"active\", \"created\") values(2, NULL, NULL, '06/07/2021 08:09:10');",
+                "Insert Into \"seed_test\"(\"id\", \"name\", \"active\", \"created\") values(1, 'O''Neil', True, '2020-01-02 03:04:05.123+00');",
+                "Insert Into \"seed_test\"(\"id\", \"name\", \"active\", \"created\") values(2, NULL, NULL, '2021-06-07 08:09:10+00');",
             }, output.Trim().Split('\n'));
         }
 
