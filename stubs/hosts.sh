@@ -3,7 +3,7 @@
 # twice): installs Debian's packages, starts Xvfb on :99, PostgreSQL with the roles and database the
 # code names, sshd with its users and its host keys in ~/.ssh/known_hosts, and the SQL Server
 # stand-in (tds_server.py) on 127.0.0.1:1433 over stubs/staging.sqlite, made from
-# 003_migratedata/staging.sql when it is new.
+# migrate_data/staging.sql when it is new.
 set -e
 here=$(cd "$(dirname "$0")" && pwd)
 
@@ -68,7 +68,7 @@ mkdir -p /run/sshd
 answers 22 || /usr/sbin/sshd
 
 # The SQL Server stand-in over its SQLite file.
-[ -f "$here/staging.sqlite" ] || sqlite3 "$here/staging.sqlite" < "$here/../003_migratedata/staging.sql"
+[ -f "$here/staging.sqlite" ] || sqlite3 "$here/staging.sqlite" < "$here/../migrate_data/staging.sql"
 if ! answers 1433; then
     setsid python3 "$here/tds_server.py" "$here/staging.sqlite" >/dev/null 2>&1 < /dev/null &
     wait_for 1433
