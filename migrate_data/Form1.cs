@@ -43,17 +43,17 @@ namespace migrate_data
         /// Holds one z_parts row whose date could not be converted: the raw date text, the row id
         /// and the error message.
         /// </summary>
-        public class MyObj
+        public class DateFailure
         {
-            public MyObj()
+            public DateFailure()
             { 
             
             }
 
-            public MyObj(string strdate, int MyInt, string strError)
+            public DateFailure(string strdate, int id, string strError)
             { 
                 date = strdate;
-                myid = MyInt;
+                myid = id;
                 error = strError;
             }
 
@@ -209,7 +209,7 @@ namespace migrate_data
             // SQL.
             string sql_qry = "Update z_parts set createDate = @createDate where myid = @myid";
             DataSet dates = getdata(dbtype.SQLDB, "Select [Date], myid from z_parts where [Date] is not null");
-            List<MyObj> failures = new List<MyObj>();
+            List<DateFailure> failures = new List<DateFailure>();
 
             foreach (DataRow dr in dates.Tables[0].Rows)
             {
@@ -241,7 +241,7 @@ namespace migrate_data
                 {
                     // The raw date text is kept so the value that failed can be seen next to its
                     // id and the error.
-                    failures.Add(new MyObj(date, Convert.ToInt32(dr.ItemArray[1]), err.Message));
+                    failures.Add(new DateFailure(date, Convert.ToInt32(dr.ItemArray[1]), err.Message));
                 }
             }
             Console.Write(JsonConvert.SerializeObject(failures));
@@ -254,7 +254,7 @@ namespace migrate_data
             // above zero and ERN zero or more.
             string dspecs = "select ID, [RPM Part Number], [General Design Specs].ERN as ERN from [General Design Specs] where [RPM Part Number] > 0 and ERN > -1 and ID in (10253,21872,31531,32342,36717,36277,36642,38719,39439,39822);";
             List<DataRow> success = new List<DataRow>();
-            List<drarovel> falsies = new List<drarovel>();
+            List<drarovel> failures = new List<drarovel>();
             DataSet drarovel_data = getdata(dbtype.OLEDB, dspecs);
             foreach (DataRow dr in drarovel_data.Tables[0].Rows)
             {
@@ -270,7 +270,7 @@ namespace migrate_data
                         success.Add(dro);
                         obj.SetVals(dro);
                         string query = obj.ReturnQuery();
-                        object id = SqlInsert(dbtype.SQLDB, query);
+                        SqlInsert(dbtype.SQLDB, query);
                         System.Console.WriteLine(query);
                     }
                     Console.WriteLine(string.Format("{0} Success", counter));
@@ -278,38 +278,36 @@ namespace migrate_data
                 catch (Exception err)
                 {
                     // Column 2 of the outer select is ERN and is stored in the rev field.
-                    falsies.Add(new drarovel { id = Convert.ToInt32(dr.ItemArray[0]), number = dr.ItemArray[1].ToString(), rev = dr.ItemArray[2].ToString(), error = err.Message, qry = obj.ReturnQuery()});
+                    failures.Add(new drarovel { id = Convert.ToInt32(dr.ItemArray[0]), number = dr.ItemArray[1].ToString(), rev = dr.ItemArray[2].ToString(), error = err.Message, qry = obj.ReturnQuery()});
                     Console.WriteLine(string.Format("{0} Fail", counter));
                 }
                 counter++;           
             }
 
             StringBuilder csv = new StringBuilder();
-            foreach (drarovel d in falsies)
+            foreach (drarovel d in failures)
             {
                 csv.AppendLine(string.Format("\"{0}\", \"{1}\", \"{2}\", \"{3}\"", d.id.ToString(), d.number.ToString(), d.rev.ToString(), d.error));
             }
             // The file is overwritten on every run, so it holds only the failures from the latest
             // click.
-            using (StreamWriter sr = new StreamWriter(@"c:\drarovel\errors.csv"))
+            using (StreamWriter sw = new StreamWriter(@"c:\drarovel\errors.csv"))
             {
-                sr.WriteLine(csv.ToString());
+                sw.WriteLine(csv.ToString());
             }
 
-            Console.Write(falsies.ToString());
+            Console.Write(failures.ToString());
         }
 
         private void btn_mspec_Click(object sender, EventArgs e)
         {
             string sql = string.Empty;
-            StringBuilder soutcsv = new StringBuilder();
-            StringBuilder feailcsv = new StringBuilder();
+            StringBuilder successcsv = new StringBuilder();
+            StringBuilder failcsv = new StringBuilder();
             int counter = 1;
             // Only the listed Motor Specs IDs are processed. The other filters drop rows whose
             // part number or ERN is below zero.
             string mspec = "select ID, [RPM Part Number], [Motor Specs].ERN as ERN from [Motor Specs] WHERE [RPM Part Number] > -1 and [Motor Specs].ERN > -1 and [Motor Specs].ID in (1712,1666,1675,1679,1688,1690,1692,1697,1698) ;";
-            List<DataRow> success = new List<DataRow>();
-            List<drarovel> falsies = new List<drarovel>();
             DataSet mspec_data = getdata(dbtype.OLEDB, mspec);
             foreach (DataRow dr in mspec_data.Tables[0].Rows)
             {
@@ -323,13 +321,13 @@ namespace migrate_data
                     {
                         obj.SetVals(dro);
                         sql = obj.Qry();
-                        object id = SqlInsert(dbtype.SQLDB, sql);
+                        SqlInsert(dbtype.SQLDB, sql);
                         
                         string success_message = string.Format("Try #: {0} Success for Part#: {1}, ID={2}", counter, dr.ItemArray[1], dr.ItemArray[0]);
-                        soutcsv.AppendLine(success_message);
+                        successcsv.AppendLine(success_message);
                         // The whole log is written back into the text box each time, so the box
                         // always shows every message so far.
-                        txt_Success.Text = soutcsv.ToString();
+                        txt_Success.Text = successcsv.ToString();
                         Console.WriteLine(success_message);
                         // counter goes up once for each inserted row and once for each ID that
                         // fails, so it counts attempts and not source IDs.
@@ -338,10 +336,10 @@ namespace migrate_data
                 }
                 catch (Exception err)
                 {
-                    string fail_mesage = string.Format("Try #: {0} Failed for Part#: {1}, ID={2}, ERROR: {3}", counter, dr.ItemArray[1], dr.ItemArray[0], err.Message);
-                    feailcsv.AppendLine(fail_mesage);
-                    txt_fail.Text = feailcsv.ToString();
-                    Console.WriteLine(fail_mesage);
+                    string fail_message = string.Format("Try #: {0} Failed for Part#: {1}, ID={2}, ERROR: {3}", counter, dr.ItemArray[1], dr.ItemArray[0], err.Message);
+                    failcsv.AppendLine(fail_message);
+                    txt_fail.Text = failcsv.ToString();
+                    Console.WriteLine(fail_message);
                     counter++;
                 }
             }
@@ -484,12 +482,11 @@ namespace migrate_data
             }
 
             string writepath = @"\\nas.example\jdoe\Access_to_Postgres_sql_files\UpdatePartNumbers.sql";
-            string str_selects = string.Join("\r\n", qries);
-            using (StreamWriter sr = new StreamWriter(writepath))
+            using (StreamWriter sw = new StreamWriter(writepath))
             {
                 foreach (string str in qries)
                 {
-                    sr.WriteLine(str);
+                    sw.WriteLine(str);
                 }
             }
             string insertpath = @"\\nas.example\jdoe\Access_to_Postgres_sql_files\XCustomerParts.sql";
