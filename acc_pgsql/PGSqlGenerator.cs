@@ -29,32 +29,32 @@ namespace acc_pgsql
 
 			foreach(DataRow dr in ds.Tables[0].Rows)
 			{
-				var name = new PGColumn();
+				var column = new PGColumn();
 
-				name.name = dr.ItemArray[0].ToString();
+				column.name = dr.ItemArray[0].ToString();
 
 				// Only bigint and boolean values are written unquoted; every other type, including
 				// unlisted ones, is wrapped in single quotes.
 				switch(dr.ItemArray[1].ToString())
 				{
 					case "bigint" :
-						name.singlequotesneeded = false;
+						column.singlequotesneeded = false;
 						break;
 					case "timestamp with time zone":
-						name.singlequotesneeded = true;
+						column.singlequotesneeded = true;
 						break;
 					case "text":
-						name.singlequotesneeded = true;
+						column.singlequotesneeded = true;
 						break;
 					case "boolean":
-						name.singlequotesneeded = false;
+						column.singlequotesneeded = false;
 						break;
 					default : 
-						name.singlequotesneeded = true;
+						column.singlequotesneeded = true;
 						break;
 				}
 
-				colset.Add(name);
+				colset.Add(column);
 			}
 
 			// Double quotes are doubled here too, as in the select above.

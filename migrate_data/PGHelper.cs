@@ -33,7 +33,6 @@ namespace migrate_data
 
                         using (NpgsqlConnection conn = new NpgsqlConnection(connectionString))
                         {
-                            DataTable table = new DataTable("user");
                             conn.Open();
 
                             NpgsqlCommand command = conn.CreateCommand();
@@ -45,10 +44,10 @@ namespace migrate_data
                             foreach (string s in sql)
                             {
                                 command.CommandText = s;
-                                var cmd = command.ExecuteNonQuery();
-                                // count is zero-based and counts statements, while cmd is the
+                                var rows = command.ExecuteNonQuery();
+                                // count is zero-based and counts statements, while rows is the
                                 // affected row count from that statement.
-                                Console.WriteLine(String.Format("Row {0} Updatede - Command Result: {1}", count, cmd));
+                                Console.WriteLine(String.Format("Row {0} Updatede - Command Result: {1}", count, rows));
                                 count++;
                             }
                             Console.Write("Yes");
