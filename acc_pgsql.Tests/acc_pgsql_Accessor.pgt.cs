@@ -86,11 +86,11 @@ namespace acc_pgsql
         {
             get
             {
-                return (string)(((Microsoft.VisualStudio.TestTools.UnitTesting.PrivateType)m_privateType).GetStaticField("_ipaddress"));
+                return (string)(m_privateType.GetStaticField("_ipaddress"));
             }
             set
             {
-                ((Microsoft.VisualStudio.TestTools.UnitTesting.PrivateType)m_privateType).SetStaticField("_ipaddress", value);
+                m_privateType.SetStaticField("_ipaddress", value);
             }
         }
         [Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("_username")]
@@ -98,11 +98,11 @@ namespace acc_pgsql
         {
             get
             {
-                return (string)(((Microsoft.VisualStudio.TestTools.UnitTesting.PrivateType)m_privateType).GetStaticField("_username"));
+                return (string)(m_privateType.GetStaticField("_username"));
             }
             set
             {
-                ((Microsoft.VisualStudio.TestTools.UnitTesting.PrivateType)m_privateType).SetStaticField("_username", value);
+                m_privateType.SetStaticField("_username", value);
             }
         }
         [Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("_pwd")]
@@ -110,11 +110,11 @@ namespace acc_pgsql
         {
             get
             {
-                return (string)(((Microsoft.VisualStudio.TestTools.UnitTesting.PrivateType)m_privateType).GetStaticField("_pwd"));
+                return (string)(m_privateType.GetStaticField("_pwd"));
             }
             set
             {
-                ((Microsoft.VisualStudio.TestTools.UnitTesting.PrivateType)m_privateType).SetStaticField("_pwd", value);
+                m_privateType.SetStaticField("_pwd", value);
             }
         }
         [Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("_localip")]
@@ -122,11 +122,11 @@ namespace acc_pgsql
         {
             get
             {
-                return (string)(((Microsoft.VisualStudio.TestTools.UnitTesting.PrivateType)m_privateType).GetStaticField("_localip"));
+                return (string)(m_privateType.GetStaticField("_localip"));
             }
             set
             {
-                ((Microsoft.VisualStudio.TestTools.UnitTesting.PrivateType)m_privateType).SetStaticField("_localip", value);
+                m_privateType.SetStaticField("_localip", value);
             }
         }
         [Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("_port")]
@@ -136,11 +136,11 @@ namespace acc_pgsql
             {
                 // Unboxing needs the stored field to be exactly uint. Any other numeric type
                 // throws InvalidCastException here.
-                return (uint)(((Microsoft.VisualStudio.TestTools.UnitTesting.PrivateType)m_privateType).GetStaticField("_port"));
+                return (uint)(m_privateType.GetStaticField("_port"));
             }
             set
             {
-                ((Microsoft.VisualStudio.TestTools.UnitTesting.PrivateType)m_privateType).SetStaticField("_port", value);
+                m_privateType.SetStaticField("_port", value);
             }
         }
         [Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("_connString")]
@@ -148,11 +148,11 @@ namespace acc_pgsql
         {
             get
             {
-                return (string)(((Microsoft.VisualStudio.TestTools.UnitTesting.PrivateType)m_privateType).GetStaticField("_connString"));
+                return (string)(m_privateType.GetStaticField("_connString"));
             }
             set
             {
-                ((Microsoft.VisualStudio.TestTools.UnitTesting.PrivateType)m_privateType).SetStaticField("_connString", value);
+                m_privateType.SetStaticField("_connString", value);
             }
         }
         #endregion
@@ -244,11 +244,11 @@ namespace acc_pgsql
         {
             get
             {
-                return (string)(((Microsoft.VisualStudio.TestTools.UnitTesting.PrivateType)m_privateType).GetStaticField("_tblDescription"));
+                return (string)(m_privateType.GetStaticField("_tblDescription"));
             }
             set
             {
-                ((Microsoft.VisualStudio.TestTools.UnitTesting.PrivateType)m_privateType).SetStaticField("_tblDescription", value);
+                m_privateType.SetStaticField("_tblDescription", value);
             }
         }
         #endregion
@@ -298,7 +298,7 @@ namespace acc_pgsql
                     Object[]      param1=new Object[0];
                     // Properties are reached through their get_ and set_ accessor methods, so any
                     // logic inside those accessors runs as it would in normal code.
-                    return (string)(((Microsoft.VisualStudio.TestTools.UnitTesting.PrivateObject)m_privateObject).Invoke("get_name", param0, param1));
+                    return (string)(m_privateObject.Invoke("get_name", param0, param1));
                 }
                 [Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("set_name@1")]
                 set
@@ -307,7 +307,7 @@ namespace acc_pgsql
                     Object[]      param1=new Object[1];
                     param0[0]=typeof(string);
                     param1[0]=value;
-                    ((Microsoft.VisualStudio.TestTools.UnitTesting.PrivateObject)m_privateObject).Invoke("set_name", param0, param1);
+                    m_privateObject.Invoke("set_name", param0, param1);
                 }
             }
             [Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("singlequotesneeded")]
@@ -318,7 +318,7 @@ namespace acc_pgsql
                 {
                     System.Type[] param0=new System.Type[0];
                     Object[]      param1=new Object[0];
-                    return (bool)(((Microsoft.VisualStudio.TestTools.UnitTesting.PrivateObject)m_privateObject).Invoke("get_singlequotesneeded", param0, param1));
+                    return (bool)(m_privateObject.Invoke("get_singlequotesneeded", param0, param1));
                 }
                 [Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("set_singlequotesneeded@1")]
                 set
@@ -327,7 +327,7 @@ namespace acc_pgsql
                     Object[]      param1=new Object[1];
                     param0[0]=typeof(bool);
                     param1[0]=value;
-                    ((Microsoft.VisualStudio.TestTools.UnitTesting.PrivateObject)m_privateObject).Invoke("set_singlequotesneeded", param0, param1);
+                    m_privateObject.Invoke("set_singlequotesneeded", param0, param1);
                 }
             }
             #endregion
@@ -375,11 +375,11 @@ namespace acc_pgsql
         {
             get
             {
-                return (int)(((Microsoft.VisualStudio.TestTools.UnitTesting.PrivateObject)m_privateObject).GetField("value__"));
+                return (int)(m_privateObject.GetField("value__"));
             }
             set
             {
-                ((Microsoft.VisualStudio.TestTools.UnitTesting.PrivateObject)m_privateObject).SetField("value__", value);
+                m_privateObject.SetField("value__", value);
             }
         }
         #endregion
@@ -393,7 +393,7 @@ namespace acc_pgsql
         {
             get
             {
-                return (DBTYPE)(((Microsoft.VisualStudio.TestTools.UnitTesting.PrivateType)m_privateType).GetStaticField("OLEDB"));
+                return (DBTYPE)(m_privateType.GetStaticField("OLEDB"));
             }
         }
         [Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("SQLDB")]
@@ -401,7 +401,7 @@ namespace acc_pgsql
         {
             get
             {
-                return (DBTYPE)(((Microsoft.VisualStudio.TestTools.UnitTesting.PrivateType)m_privateType).GetStaticField("SQLDB"));
+                return (DBTYPE)(m_privateType.GetStaticField("SQLDB"));
             }
         }
         [Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("POSTGRESS")]
@@ -409,7 +409,7 @@ namespace acc_pgsql
         {
             get
             {
-                return (DBTYPE)(((Microsoft.VisualStudio.TestTools.UnitTesting.PrivateType)m_privateType).GetStaticField("POSTGRESS"));
+                return (DBTYPE)(m_privateType.GetStaticField("POSTGRESS"));
             }
         }
         #endregion
@@ -464,11 +464,11 @@ namespace acc_pgsql
         {
             get
             {
-                return (string)(((Microsoft.VisualStudio.TestTools.UnitTesting.PrivateType)m_privateType).GetStaticField("ACCESS_CONN"));
+                return (string)(m_privateType.GetStaticField("ACCESS_CONN"));
             }
             set
             {
-                ((Microsoft.VisualStudio.TestTools.UnitTesting.PrivateType)m_privateType).SetStaticField("ACCESS_CONN", value);
+                m_privateType.SetStaticField("ACCESS_CONN", value);
             }
         }
         [Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("SQL_CONN")]
@@ -476,11 +476,11 @@ namespace acc_pgsql
         {
             get
             {
-                return (string)(((Microsoft.VisualStudio.TestTools.UnitTesting.PrivateType)m_privateType).GetStaticField("SQL_CONN"));
+                return (string)(m_privateType.GetStaticField("SQL_CONN"));
             }
             set
             {
-                ((Microsoft.VisualStudio.TestTools.UnitTesting.PrivateType)m_privateType).SetStaticField("SQL_CONN", value);
+                m_privateType.SetStaticField("SQL_CONN", value);
             }
         }
         [Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("POSTGRESS_CONN")]
@@ -488,11 +488,11 @@ namespace acc_pgsql
         {
             get
             {
-                return (string)(((Microsoft.VisualStudio.TestTools.UnitTesting.PrivateType)m_privateType).GetStaticField("POSTGRESS_CONN"));
+                return (string)(m_privateType.GetStaticField("POSTGRESS_CONN"));
             }
             set
             {
-                ((Microsoft.VisualStudio.TestTools.UnitTesting.PrivateType)m_privateType).SetStaticField("POSTGRESS_CONN", value);
+                m_privateType.SetStaticField("POSTGRESS_CONN", value);
             }
         }
         #endregion
